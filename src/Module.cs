@@ -1,12 +1,20 @@
 using System.Windows.Forms;
 
+struct HINSTANCE__
+{
+}
+
 class Module
 {
+    // Windows Forms controls need a single-threaded apartment before the form runs.
+    [System.STAThread]
+    unsafe static int Main()
+    {
+        return WinMain(null, null, null, 0);
+    }
 
     public unsafe static int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow)
     {
-        // Windows Forms controls need a single-threaded apartment before the form runs.
-        System.Threading.Thread.CurrentThread.ApartmentState = System.Threading.ApartmentState.STA;
         Application.Run(new cviko31.Form1());
         return 0;
     }

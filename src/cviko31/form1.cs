@@ -256,18 +256,18 @@ namespace cviko31
 			{
 				x+=1;
 				
-				dvD+=8;
 				// A positive decision means the midpoint is outside the circle, so y steps inward.
 				if (pD > 0)
 				{
 					y -= 1;
-					dvY -=8;
 					pD += (dvD - dvY);
+					dvY -=8;
 				}
 				else 
 				{
 					pD += dvD;
 				}
+				dvD+=8;
 				
 				
 				g.DrawRectangle(p, x + SXINT, y +SYINT,1,1);
