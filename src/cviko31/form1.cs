@@ -229,9 +229,14 @@ namespace cviko31
 			g =  pictureBox1.CreateGraphics();
 			p = new Pen(Color.Red);
 			int SXINT = 0, SYINT = 0, R,pD,dvY,dvD;
-			SXINT = Convert.ToInt32(SX.Text);
-			SYINT = Convert.ToInt32(SY.Text);
-			R = Convert.ToInt32(this.R.Text);
+			// A field that holds no whole number leaves the picture as it is.
+			if (!int.TryParse(SX.Text, out SXINT) || !int.TryParse(SY.Text, out SYINT)
+				|| !int.TryParse(this.R.Text, out R))
+			{
+				p.Dispose();
+				g.Dispose();
+				return;
+			}
 			// Decision value kept times four so it stays an integer; R=30 gives -115.
 			pD=5-(R*4);
 			g.Clear(Color.White);
@@ -279,6 +284,8 @@ namespace cviko31
 				g.DrawRectangle(p, -y + SXINT, x + SYINT, 1, 1);
 				g.DrawRectangle(p, -y + SXINT, -x + SYINT, 1, 1);
 			}
+			p.Dispose();
+			g.Dispose();
 				
 		}
 
@@ -290,12 +297,15 @@ namespace cviko31
 			g = pictureBox1.CreateGraphics();
 			int Bx, By, Cx, Cy;
 			p = new Pen(Color.Red);
-			x = Convert.ToInt32(AX.Text);
-			y = Convert.ToInt32(AY.Text);
-			Bx = Convert.ToInt32(BX.Text);
-			By = Convert.ToInt32(BY.Text);
-			Cx = Convert.ToInt32(CX.Text);
-			Cy = Convert.ToInt32(CY.Text);
+			// A field that holds no whole number leaves the picture as it is.
+			if (!int.TryParse(AX.Text, out x) || !int.TryParse(AY.Text, out y)
+				|| !int.TryParse(BX.Text, out Bx) || !int.TryParse(BY.Text, out By)
+				|| !int.TryParse(CX.Text, out Cx) || !int.TryParse(CY.Text, out Cy))
+			{
+				p.Dispose();
+				g.Dispose();
+				return;
+			}
 			g.Clear(Color.White);
 			g.DrawRectangle(p, x, y, 1, 1);
 			g.DrawRectangle(p, Bx, By, 1, 1);
@@ -327,6 +337,8 @@ namespace cviko31
 				x += 1;
 			 }while (x < Cx);
 			}
+			p.Dispose();
+			g.Dispose();
 		}
 	}
 }
