@@ -331,8 +331,8 @@ namespace cviko31
 				{
 					d += m;
 			
-				}int adam = x;
-				g.DrawRectangle(p, adam, y, 1, 1);
+				}
+				g.DrawRectangle(p, x, y, 1, 1);
 				x += 1;
 			 }while (x < Cx);
 			}
