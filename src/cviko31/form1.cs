@@ -316,7 +316,7 @@ namespace cviko31
 			d = (float) (Cy - y) / (Cx - x);
 			if(d > 0 && d < 1)
 			{
-				// With A(50,50) and C(300,90): m=80, k=-340, starting d=-170.
+				// With A(50,50) and C(300,90): m=80, k=-420, starting d=-170.
 				m = (Cy - y) * 2;
 				k = ((Cy - y) * 2 - (Cx - x) * 2);
 				d = ((Cy - y) * 2 - (Cx - x));
