@@ -225,17 +225,15 @@ namespace cviko31
 			int x = 0, y;
 			Graphics g = null;
 			Pen p = null;
-			g =  pictureBox1.CreateGraphics();
-			p = new Pen(Color.Red);
 			int SXINT = 0, SYINT = 0, R,pD,dvY,dvD;
 			// A field that holds no whole number leaves the picture as it is.
 			if (!int.TryParse(SX.Text, out SXINT) || !int.TryParse(SY.Text, out SYINT)
 				|| !int.TryParse(this.R.Text, out R))
 			{
-				p.Dispose();
-				g.Dispose();
 				return;
 			}
+			g =  pictureBox1.CreateGraphics();
+			p = new Pen(Color.Red);
 			// Decision value kept times four so it stays an integer; R=30 gives -115.
 			pD=5-(R*4);
 			g.Clear(Color.White);
@@ -293,18 +291,16 @@ namespace cviko31
 			int x, y;
 			Graphics g = null;
 			Pen p = null;
-			g = pictureBox1.CreateGraphics();
 			int Bx, By, Cx, Cy;
-			p = new Pen(Color.Red);
 			// A field that holds no whole number leaves the picture as it is.
 			if (!int.TryParse(AX.Text, out x) || !int.TryParse(AY.Text, out y)
 				|| !int.TryParse(BX.Text, out Bx) || !int.TryParse(BY.Text, out By)
 				|| !int.TryParse(CX.Text, out Cx) || !int.TryParse(CY.Text, out Cy))
 			{
-				p.Dispose();
-				g.Dispose();
 				return;
 			}
+			g = pictureBox1.CreateGraphics();
+			p = new Pen(Color.Red);
 			g.Clear(Color.White);
 			g.DrawRectangle(p, x, y, 1, 1);
 			g.DrawRectangle(p, Bx, By, 1, 1);
